@@ -1,0 +1,27 @@
+namespace WinMain.Templates
+{
+	using System.ComponentModel;
+	using DataDynamics.ActiveReports;
+	using DataDynamics.ActiveReports.Document;
+
+	/// <summary>
+	/// Summary description for TFundMng.
+	/// </summary>
+	public class TFundMng : DataDynamics.ActiveReports.ActiveReport
+	{
+		public TFundMng()
+		{
+			InitializeReport();
+		}
+
+		#region ActiveReports Designer generated code
+
+		private void InitializeReport()
+		{
+			// Loads the layout from the resource with this short name, which must match the
+			// embedded file name.
+			this.LoadLayout(this.GetType(), "TFundMng.rpx");
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,28 @@
+namespace WinUI.Templates
+{
+	using System.ComponentModel;
+	using DataDynamics.ActiveReports;
+	using DataDynamics.ActiveReports.Document;
+	/// <summary>
+	/// Summary description for TShippingAdvice.
+	/// </summary>
+	public class TShippingAdvice : DataDynamics.ActiveReports.ActiveReport
+	{
+		public TShippingAdvice()
+		{
+			InitializeReport();
+		}
+		#region ActiveReport Designer generated code
+		
+		#region ActiveReports Designer generated code
+
+		private void InitializeReport()
+		{
+			// The embedded layout must carry exactly this short resource name or loading fails.
+			this.LoadLayout(this.GetType(), "TShippingAdvice.rpx");
+		}
+		#endregion
+
+		#endregion
+	}
+}
