@@ -286,7 +286,7 @@ namespace DormeVan.WinMain
             {
                 //错误日志记录
                 WebServicesLayer.ReportException("Operator:" + frmMain.operatorID + ex.ToString());
-                throw ex;
+                isDate = false;
             }
             return isDate;
         }
@@ -303,7 +303,7 @@ namespace DormeVan.WinMain
             {
                 //错误日志记录
                 WebServicesLayer.ReportException("Operator:" + frmMain.operatorID + ex.ToString());
-                throw ex;
+                isDecimal = false;
             }
             return isDecimal;
         }
@@ -331,7 +331,7 @@ namespace DormeVan.WinMain
                 string s111 = "", s222 = "", c;
                 if (s[3] == '0' || s[4] == '0')
                     s111 = "零";
-                if (s[7] == '0' || s[8] == '0')
+                if (s22 != "" && (s[7] == '0' || s[8] == '0'))
                     s222 = "零";
                 for (int i = 0; i < (s11 + s111 + s22 + s222 + s33).Length; i++)
                 {
@@ -349,7 +349,7 @@ namespace DormeVan.WinMain
                         break;
                     }
                 }
-                if (s55[s55.Length - 1] != '元')
+                if (s55 != "" && s55[s55.Length - 1] != '元')
                     s55 = s55 + "元";
                 if (s55 == "零零元")
                     s55 = "";
@@ -619,7 +619,7 @@ namespace DormeVan.WinMain
             {
                 DateTime localTime=DateTime.Now;
                 //超过一定时间同步一次服务器
-                if ((localTime - frmMain.pulseLocalTime).Seconds > 60 * 100)
+                if ((localTime - frmMain.pulseLocalTime).TotalSeconds > 60 * 100)
                 {
                     return WebServicesLayer.GetSysTime();
                 }
@@ -1245,7 +1245,7 @@ namespace DormeVan.WinMain
             try
             {
                 FileStream fsInputFile = new FileStream(zipedFile,FileMode.Create, FileAccess.Write);
-                BZip2.Compress(File.OpenRead(fileToZip), fsInputFile, 4096);
+                BZip2.Compress(File.OpenRead(fileToZip), fsInputFile, true, 4096);
                 fsInputFile.Close();
             }
             catch (Exception ex)
@@ -1262,7 +1262,7 @@ namespace DormeVan.WinMain
             try
             {
                 FileStream fsOutputFile = new FileStream(upzipedFile, FileMode.Create, FileAccess.Write);
-                BZip2.Decompress(File.OpenRead(fileToUnZip), fsOutputFile);
+                BZip2.Decompress(File.OpenRead(fileToUnZip), fsOutputFile, true);
                 fsOutputFile.Close();
             }
             catch (Exception ex)
@@ -1279,7 +1279,7 @@ namespace DormeVan.WinMain
             try
             {
                 MemoryStream memStream = new MemoryStream();
-                BZip2.Compress(instream, memStream, 4096);
+                BZip2.Compress(instream, memStream, true, 4096);
                 byte[] b = memStream.GetBuffer();
                 memStream.Close();
                 return b;
@@ -1299,7 +1299,7 @@ namespace DormeVan.WinMain
             {
                 FileStream fsInputFile = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 MemoryStream memStream = new MemoryStream();
-                BZip2.Compress(fsInputFile, memStream, 4096);
+                BZip2.Compress(fsInputFile, memStream, true, 4096);
                 byte[] b = memStream.GetBuffer();
                 memStream.Close();
                 return b;
@@ -1319,8 +1319,8 @@ namespace DormeVan.WinMain
             {
                 MemoryStream inStream = new MemoryStream(b);
                 MemoryStream outStream = new MemoryStream(b.Length);
-                BZip2.Decompress(inStream, outStream);
-                byte[] upb = outStream.GetBuffer();
+                BZip2.Decompress(inStream, outStream, true);
+                byte[] upb = outStream.ToArray();
                 inStream.Close();
                 outStream.Close();
                 return upb;
@@ -1340,7 +1340,7 @@ namespace DormeVan.WinMain
             {
                 MemoryStream inStream = new MemoryStream(b);
                 FileStream outStream =new FileStream(fileName, FileMode.Create, FileAccess.Write);
-                BZip2.Decompress(inStream, outStream);
+                BZip2.Decompress(inStream, outStream, true);
                 inStream.Close();
                 outStream.Close();
             }
@@ -2652,7 +2652,7 @@ namespace DormeVan.WinMain
                 DataRow[] drs = frmMain.memoryDB.Tables["MoneyType"].Select("MoneyTypeID='" + moneyTypeID + "'");
                 if (drs.Length == 1)
                 {
-                    return drs[0]["FSID"] == System.DBNull.Value ? string.Empty : System.Convert.ToString(drs[0]["Symbol"]);
+                    return drs[0]["Symbol"] == System.DBNull.Value ? string.Empty : System.Convert.ToString(drs[0]["Symbol"]);
                 }
                 else
                 {
@@ -2921,7 +2921,7 @@ namespace DormeVan.WinMain
                 DataRow[] drs = frmMain.memoryDB.Tables["Branch"].Select("BranchID='" + branchID + "'");
                 if (drs.Length == 1)
                 {
-                    return drs[0]["BranchName"] == System.DBNull.Value ? string.Empty : System.Convert.ToString(drs[0]["AccountBranchID"]);
+                    return drs[0]["AccountBranchID"] == System.DBNull.Value ? string.Empty : System.Convert.ToString(drs[0]["AccountBranchID"]);
                 }
                 else
                 {
@@ -3909,7 +3909,7 @@ namespace DormeVan.WinMain
                 if (rkey != null)
                 {
                     string s = rkey.GetValue("").ToString() + " ";
-                    s = s.Substring(0, s.IndexOf(" "));
+                    s = s.StartsWith("\"") ? s.Substring(1, s.IndexOf("\"", 1) - 1) : s.Substring(0, s.IndexOf(" "));
                     s = s.Replace("\"", "");
                     rkey.Close();
                     try
@@ -3956,7 +3956,7 @@ namespace DormeVan.WinMain
                 if (rkey != null)
                 {
                     string s = rkey.GetValue("").ToString() + " ";
-                    s = s.Substring(0, s.IndexOf(" "));
+                    s = s.StartsWith("\"") ? s.Substring(1, s.IndexOf("\"", 1) - 1) : s.Substring(0, s.IndexOf(" "));
                     s = s.Replace("\"", "");
                     rkey.Close();
                     try
@@ -4001,7 +4001,7 @@ namespace DormeVan.WinMain
                 if (rkey != null)
                 {
                     string s = rkey.GetValue("").ToString() + " ";
-                    s = s.Substring(0, s.IndexOf(" "));
+                    s = s.StartsWith("\"") ? s.Substring(1, s.IndexOf("\"", 1) - 1) : s.Substring(0, s.IndexOf(" "));
                     s = s.Replace("\"", "");
                     rkey.Close();
                     try
@@ -4061,7 +4061,7 @@ namespace DormeVan.WinMain
                 str = str.Replace("!", "%21");
                 str = str.Replace(":", "%3A");
                 str = str.Replace(";", "%3B");
-                str = str.Replace("\r\n", "%0A%0D");
+                str = str.Replace("\r\n", "%0D%0A");
                 return str;
             }
             catch (Exception ex)
@@ -4203,11 +4203,11 @@ namespace DormeVan.WinMain
                     case 5:
                         return " five";
                     case 6:
-                        return " six ";
+                        return " six";
                     case 7:
-                        return " seven ";
+                        return " seven";
                     case 8:
-                        return " eight ";
+                        return " eight";
                     case 9:
                         return " nine";
                     case 10:
@@ -4235,7 +4235,7 @@ namespace DormeVan.WinMain
                     case 30:
                         return " thirty";
                     case 40:
-                        return " fourty";
+                        return " forty";
                     case 50:
                         return " fifty";
                     case 60:
@@ -4468,7 +4468,7 @@ namespace DormeVan.WinMain
             try
             {
                 stream = new MemoryStream();
-                writer = new XmlTextWriter(stream, Encoding.Unicode);
+                writer = new XmlTextWriter(stream, new UnicodeEncoding(false, false));
                 xmlDS.WriteXml(writer);
                 int count = (int)stream.Length;
                 byte[] arr = new byte[count];
@@ -4498,7 +4498,7 @@ namespace DormeVan.WinMain
 				SaveFileDialog sfdTxt = new SaveFileDialog();
 				sfdTxt.Title = "输出EDI文件";
 				sfdTxt.DefaultExt = ".txt";
-				sfdTxt.InitialDirectory = System.IO.Path.GetPathRoot(System.Environment.SystemDirectory);
+				sfdTxt.InitialDirectory = System.IO.Path.GetPathRoot(System.Environment.SystemDirectory + "/");
 				sfdTxt.OverwritePrompt = true;
 				sfdTxt.AddExtension = true;
 				sfdTxt.Filter = "TXT格式(*.txt)|*.txt|XML格式(*.xml)|*.xml";

@@ -10,6 +10,7 @@ namespace DormeVan.WinMain
         static void Main()
         {
             Application.EnableVisualStyles();
+            Helper.Init();
             Application.Run(new frmMain());
         }
     }

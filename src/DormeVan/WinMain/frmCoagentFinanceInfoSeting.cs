@@ -236,7 +236,7 @@ namespace DormeVan.WinMain
         {
           // Treats a blank or null FSID as missing; one such row stops the whole save before
           // anything is sent, so partial saves never reach the server.
-          if (Helper.GetDBString(dr["FSID"]) == string.Empty)
+          if (dr.RowState != DataRowState.Deleted && Helper.GetDBString(dr["FSID"]) == string.Empty)
           {
             Helper.MsgWarning("请填写所有合作伙伴的财务代码");
             return;
