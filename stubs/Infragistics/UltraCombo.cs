@@ -62,6 +62,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (value == null)
                 {
                     Text = "";
+                    SelectedIndex = -1;   // Text "" alone would choose a row whose text is still empty
                     return;
                 }
                 foreach (Item it in Items)
@@ -86,6 +87,10 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                 }
                 Text = text;
+                if (text == "")
+                {
+                    SelectedIndex = -1;
+                }
             }
         }
 

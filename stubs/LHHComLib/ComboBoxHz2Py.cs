@@ -8,12 +8,16 @@ namespace LHHComLib
 {
     public class ComboBoxHz2Py : UltraCombo
     {
-        /// <summary>Binds the combo to the view; the list answers to typed initials as well as to the names.</summary>
+        /// <summary>
+        /// Binds the combo to a list of its own, the view's rows, under the view's filter and order, so that
+        /// rows added to the list (Helper.FixUCCoagent) leave the caller's table as it is. The list answers to
+        /// typed initials as well as to the names.
+        /// </summary>
         public void Hz2HeadPyDataBind(DataView dv, string valueMember, string displayMember)
         {
             ValueMember = valueMember;
             DisplayMember = displayMember;
-            DataSource = dv;
+            DataSource = new DataView(dv.ToTable(), dv.RowFilter, dv.Sort, DataViewRowState.CurrentRows);
         }
 
         // A row matches when its name, or the pinyin initials of its name, begin with the typed text.
