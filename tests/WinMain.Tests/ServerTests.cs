@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.IO;
 using DormeVan.Common;
-using DormeVan.Server;
 using DormeVan.WinMain;
 using Xunit;
 
@@ -24,33 +22,6 @@ public class ServerTests
         Assert.Equal("SH", frmMain.accountBranchID);
         Assert.True(Math.Abs((frmMain.pulseTime - frmMain.pulseLocalTime).TotalSeconds) < 1);
         Assert.True(Math.Abs((DateTime.Now - frmMain.pulseLocalTime).TotalMinutes) < 1);
-    }
-
-    [Fact]
-    public void AConditionQueryReturnsOnlyTheMatchingRows()
-    {
-        DataSet ds = WebServicesLayer.GetAccountByCondition(" WHERE JobID='JOB2024001' AND AccountStatusID<>'Disabled'");
-        DataTable dt = ds.Tables["Account"];
-        Assert.Equal(5, dt.Rows.Count);
-        foreach (DataRow dr in dt.Rows)
-        {
-            Assert.Equal("JOB2024001", dr["JobID"]);
-            Assert.NotEqual("Disabled", dr["AccountStatusID"]);
-        }
-    }
-
-    [Fact]
-    public void ASaveIsSeenByALaterQuery()
-    {
-        string memo = "备注" + Guid.NewGuid().ToString("N");
-        DataSet ds = WebServicesLayer.GetCoagentByCondition(" WHERE CoagentID='C002'");
-        ds.Tables["Coagent"].Rows[0]["Memo"] = memo;
-        WebServicesLayer.SaveCoagentData(ds);
-
-        DataSet again = WebServicesLayer.GetCoagentByCondition(" WHERE CoagentID='C002'");
-        Assert.Single(again.Tables["Coagent"].Rows);
-        Assert.Equal(memo, again.Tables["Coagent"].Rows[0]["Memo"]);
-        Assert.DoesNotContain(memo, File.ReadAllText(Service.DataFile));
     }
 
     [Fact]

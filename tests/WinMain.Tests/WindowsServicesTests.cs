@@ -50,6 +50,10 @@ public class WindowsServicesTests
             Helper.SetLocalTime(new DateTime(2001, 2, 3, 4, 5, 6));
             Assert.Equal("2001-02-03 04:05:06", File.ReadAllText(record).Trim());
             Assert.InRange(DateTime.Now, before, before.AddMinutes(1));
+            // The sync sets the server's time.
+            Helper.SyncLocalTime();
+            DateTime server = WebServicesLayer.GetSysTime();
+            Assert.InRange(DateTime.Parse(File.ReadAllText(record).Trim()), server.AddMinutes(-1), server);
         }
         finally
         {

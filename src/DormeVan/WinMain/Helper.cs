@@ -3895,6 +3895,7 @@ namespace DormeVan.WinMain
         public static void SyncLocalTime()
         {
             DateTime dt= WebServicesLayer.GetSysTime();
+            SetLocalTime(dt);
         }
 
         #region Email
