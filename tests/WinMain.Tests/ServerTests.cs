@@ -6,6 +6,11 @@ using Xunit;
 
 public class ServerTests
 {
+    public ServerTests()
+    {
+        Session.Start();
+    }
+
     [Fact]
     public void TheStartFillsTheSession()
     {
