@@ -15,6 +15,9 @@ namespace Infragistics.Win.UltraWinGrid
         private DataView rows;
         private object value;   // a value given that no row in the list holds
         private bool typing;
+        // Mono's ComboBox drops the selected index, raising no event, when Enter follows the arrow keys;
+        // the Infragistics combo keeps the row so chosen, so it is given back while the text shows it.
+        private Item chosen;
 
         public UltraCombo()
         {
@@ -39,7 +42,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                Item it = SelectedItem as Item;
+                Item it = Chosen;
                 return it == null ? null : new UltraGridRow(it.Row);
             }
         }
@@ -52,7 +55,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                Item it = SelectedItem as Item;
+                Item it = Chosen;
                 return it != null ? it.Row[ValueMember] : value;
             }
             set
@@ -92,6 +95,21 @@ namespace Infragistics.Win.UltraWinGrid
                     SelectedIndex = -1;
                 }
             }
+        }
+
+        private Item Chosen
+        {
+            get
+            {
+                Item it = SelectedItem as Item;
+                return it == null && chosen != null && Items.Contains(chosen) && Text == chosen.ToString() ? chosen : it;
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            chosen = SelectedItem as Item;
+            base.OnSelectedIndexChanged(e);
         }
 
         /// <summary>Reads the data source again; the value stays chosen where its row is still listed.</summary>
