@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 namespace DormeVan.WinMain
@@ -33,7 +34,9 @@ namespace DormeVan.WinMain
                 }
             }
             catch
-            { }
+            {
+                throw;
+            }
         }
         /// <summary>  
         /// 从二进制文件反序列化对象  
@@ -50,6 +53,7 @@ namespace DormeVan.WinMain
                 {
                     byte[] buffer;
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new ValueBinder();
                     string stringData = sr.ReadToEnd();
                     buffer = Convert.FromBase64String(stringData);
                     using (MemoryStream stream = new MemoryStream(buffer))
@@ -71,6 +75,23 @@ namespace DormeVan.WinMain
                 data = null;
             }
             return data;
+        }
+        /// <summary>  
+        /// 反序列化只接受基本值类型、字符串及其数组和集合，其他类型一律拒绝  
+        /// </summary>  
+        private class ValueBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, true);
+                Type t = type;
+                while (t.IsArray)
+                    t = t.GetElementType();
+                if (t.Assembly == typeof(object).Assembly && ((t.IsValueType && t.Namespace == "System") || t == typeof(string)
+                    || t.Namespace == "System.Collections" || t.Namespace == "System.Collections.Generic"))
+                    return type;
+                throw new SerializationException("不允许反序列化类型 " + typeName);
+            }
         }
     }
 }
