@@ -38,6 +38,9 @@ public class HelperTests
         Assert.False(Helper.AdjContainer("CSQU3054384"));
         Assert.False(Helper.AdjContainer("CSQX3054383"));
         Assert.False(Helper.AdjContainer("CSQU305438"));
+        // A digit in the owner code, or a letter in the serial number, is invalid.
+        Assert.False(Helper.AdjContainer("CS1U3054383"));
+        Assert.False(Helper.AdjContainer("CSQU30A4381"));
     }
 
     [Fact]
@@ -46,6 +49,8 @@ public class HelperTests
         Assert.Equal("qZk+NkcGgWq6PiVxeFDCbJzQ2J0=", Helper.HashString("abc"));
         string salt = Helper.NewSalt();
         Assert.Equal(20, Convert.FromBase64String(salt).Length);
+        // Salts do not repeat: 2000 of them drawn from only 65536 would all but surely collide.
+        Assert.Equal(2000, Enumerable.Range(0, 2000).Select(i => Helper.NewSalt()).Distinct().Count());
     }
 
     [Fact]

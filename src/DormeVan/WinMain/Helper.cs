@@ -544,7 +544,16 @@ namespace DormeVan.WinMain
                     return false;
 
                 for (int i = 0; i < 4; i++)
+                {
+                    if (s[i] < 'A' || s[i] > 'Z')
+                        return false;
                     nCheckDigit += rgType2Val[s[i] - 'A'] * Convert.ToInt32(Math.Pow(2, i));
+                }
+                for (int i = 0; i < s1.Length; i++)
+                {
+                    if (s1[i] < '0' || s1[i] > '9')
+                        return false;
+                }
 
                 nCheckDigit += (s1[1] - '0') * 32 + (s1[2] - '0') * 64 + (s1[3] - '0') * 128 + (s1[4] - '0') * 256 + (s1[5] - '0') * 512 + (s1[0] - '0') * 16;
 
@@ -597,7 +606,7 @@ namespace DormeVan.WinMain
             try
             {
                 RNGCryptoServiceProvider random = new RNGCryptoServiceProvider();
-                byte[] bt = new byte[2];
+                byte[] bt = new byte[16];
                 random.GetBytes(bt);
                 SHA1CryptoServiceProvider cryptoServiceProvider = new SHA1CryptoServiceProvider();
                 byte[] hashedByteArray = cryptoServiceProvider.ComputeHash(bt);
@@ -1208,8 +1217,8 @@ namespace DormeVan.WinMain
                     if (rk.GetValue(key) != null)
                     {
                         s = System.Convert.ToString(rk.GetValue(key));
-                        rk.Close();
                     }
+                    rk.Close();
                 }
   
             }
@@ -3543,7 +3552,7 @@ namespace DormeVan.WinMain
             catch (Exception ex)
             {
                 Helper.MsgInformation(ex.Message);
-                return new DataSet();
+                return dsTarget;
             }
         }
 
@@ -4752,7 +4761,7 @@ namespace DormeVan.WinMain
             try
             {
                 DataSet ds = WebServicesLayer.GetCoagentInvoiceHeaderByCondition(" WHERE CoagentID='" + (coagentID ?? "").Replace("'", "''") + "'");
-                DataRow[] drs = ds.Tables["CoagentInvoiceHeader"].Select("InvoiceHeader='" + taxInvoiceHeader + "'");
+                DataRow[] drs = ds.Tables["CoagentInvoiceHeader"].Select("InvoiceHeader='" + (taxInvoiceHeader ?? "").Replace("'", "''") + "'");
                 if (drs.Length > 0)
                 {
                     return true;
