@@ -653,8 +653,9 @@ namespace DormeVan.WinMain.UserControls
         private void uCControl_ValueChanged(object sender, System.EventArgs e)
         {
             // The host form must derive from frmBase. While it is loading, bound values are
-            // arriving, so they must not trigger a contact lookup or get cleared.
-            if (((frmBase)uCControl.FindForm()).isLoading) {return;}
+            // arriving, so they must not trigger a contact lookup or get cleared; the contact list
+            // is dropped so that the next drop-down loads the new agent's contacts.
+            if (((frmBase)uCControl.FindForm()).isLoading) {UCName.DataSource = null; return;}
             // Capture the new agent value and commit it before the contact fields are cleared.
             CoagentValue_Validating(sender, null);
             this.Email = "";
@@ -722,11 +723,11 @@ namespace DormeVan.WinMain.UserControls
 
         private void UCName_BeforeDropDown(object sender, CancelEventArgs e)
         {
-            // Loads the list lazily when it was never bound by an agent change. UCControl.Value
-            // must be non-null here, or ToString throws.
+            // Loads the list lazily when no agent change has bound it since the record was loaded.
+            // With no agent chosen yet, the list is empty.
             if (UCName.DataSource == null)
             {
-                string CoagentID = uCControl.Value.ToString();
+                string CoagentID = Convert.ToString(uCControl.Value);
 
                 DataSet ds = WebServicesLayer.GetCoagentContactByCoagentID(CoagentID);
 

@@ -690,11 +690,12 @@ namespace DormeVan.WinMain.UserControls
 
 		private void UCName_BeforeDropDown(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Contacts are loaded only on the first drop-down; after that, a partner change
-			// rebinds them in uCControl_ValueChanged.
+			// Contacts are loaded on the first drop-down, and on the first after a record is
+			// loaded; after that, a partner change rebinds them in uCControl_ValueChanged. With no
+			// partner chosen yet, the list is empty.
 			if(this.UCName.DataSource==null)
 			{
-				string id=this.UCControl.Value.ToString();
+				string id=Convert.ToString(this.UCControl.Value);
 				DataSet ds = WebServicesLayer.GetCoagentContactByCoagentID(id);
 				UCName.Hz2HeadPyDataBind(ds.Tables["CoagentContact"].DefaultView,"CoagentContactID","ContactName");
 			}
@@ -736,6 +737,8 @@ namespace DormeVan.WinMain.UserControls
 				// Commits the cleared or refilled address and contact name in one step.
 				this.OnValidating(null);				
 			}
+			else
+				this.UCName.DataSource=null;
 		}
 
 		private void UCName_ValueChanged(object sender, System.EventArgs e)
