@@ -57,6 +57,7 @@ namespace WinUI.Templates
 		// ActiveReports 设计器生成的代码，请不要进行修改。
 		public void InitializeReport()
 		{
+            this.LoadLayout(this.GetType(), "WinUI.Templates.T00077.rpx");
             this.PageHeader = ((DataDynamics.ActiveReports.PageHeader)(this.Sections["PageHeader"]));
             this.Detail = ((DataDynamics.ActiveReports.Detail)(this.Sections["Detail"]));
             this.PageFooter = ((DataDynamics.ActiveReports.PageFooter)(this.Sections["PageFooter"]));

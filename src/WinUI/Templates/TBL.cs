@@ -56,6 +56,7 @@ public class TBL : ActiveReport
     }
     public void InitializeReport()
     {
+        this.LoadLayout(this.GetType(), "WinUI.Templates.TBL.rpx");
         // The section lookups are by name. Renaming a section in the layout makes the cast fail
         // here.
         PageHeader = (PageHeader)this.Sections["PageHeader"];

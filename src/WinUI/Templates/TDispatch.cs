@@ -87,12 +87,12 @@ namespace WinUI.Templates
 		}
 
 		/// <summary>
-		/// Binds every typed field to a control already present in the loaded layout. Nothing is
-		/// created here, so the layout must be in place before this runs, and the fields stay null
-		/// until it does. Running it again only rebinds the same references.
+		/// Loads the layout, then binds every typed field to a control in it. Nothing else is
+		/// created here.
 		/// </summary>
 		public void InitializeReport()
 		{
+			this.LoadLayout(this.GetType(), "WinUI.Templates.TDispatch.rpx");
 			// Each section is looked up by name, so the layout must define sections named exactly
 			// "PageHeader", "Detail" and "PageFooter". A missing name breaks the cast or leaves
 			// the field null, and that surfaces later when a control is first used.
