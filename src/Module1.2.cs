@@ -911,7 +911,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* IsNilOf(std.ev._Node* _Pnode)
 	{
-		return (sbyte*)((nint)_Pnode + 44);
+		return (sbyte*)((nint)_Pnode + 45);
 	}
 
 	internal unsafe static void DestroyPartInAllocator(std.en* self, CPart* _Ptr)
