@@ -261,5 +261,12 @@ public class GridTests
         Assert.Equal(new[] { "中远海运", "华贸物流" }.OrderBy(x => x), Listed(uc).OrderBy(x => x));
         // The session's own table is left as it was.
         Assert.Equal(partners, frmMain.memoryDB.Tables["Coagent"].Rows.Count);
+
+        // Unfiltered, a partner the session does not know leaves the whole list in place.
+        uc = new ComboBoxHz2Py();
+        Helper.BindUCCoagent(uc);
+        uc.Value = "C999";
+        Helper.FixUCCoagent(uc);
+        Assert.Equal(partners - 1, Listed(uc).Length);
     }
 }

@@ -3745,7 +3745,8 @@ namespace DormeVan.WinMain
                         dt.ImportRow(drs[0]);
                     }
                     dv.Table = dt;
-                    dv.RowFilter = rowFilter + " OR CoagentID='" + uc.Value.ToString() + "'";
+                    if (rowFilter != "")
+                        dv.RowFilter = rowFilter + " OR CoagentID='" + uc.Value.ToString() + "'";
                     uc.Hz2HeadPyDataBind(dv, "CoagentID", "CoagentShort");
                 }
                 uc.DisplayLayout.Bands[0].ColumnFilters["CoagentStatusID"].FilterConditions.Clear();
