@@ -4065,6 +4065,8 @@ namespace DormeVan.WinMain
             try
             {
                 string str = text;
+                str = str.Replace("%", "%25");
+                str = str.Replace("&", "%26");
                 str = str.Replace(" ", "%20");
                 str = str.Replace(",", "%2C");
                 str = str.Replace("?", "%3F");
