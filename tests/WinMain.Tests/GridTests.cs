@@ -262,7 +262,7 @@ public class GridTests
         // The session's own table is left as it was.
         Assert.Equal(partners, frmMain.memoryDB.Tables["Coagent"].Rows.Count);
 
-        // Unfiltered, a partner the session does not know leaves the whole list in place.
+        // Unfiltered, a partner the session does not know leaves every partner but the disabled one listed.
         uc = new ComboBoxHz2Py();
         Helper.BindUCCoagent(uc);
         uc.Value = "C999";
