@@ -5,11 +5,11 @@ using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Every member is extern and runs native code, and no wrapper stands between a caller and these
-/// functions. Several signatures use 32-bit types for pointer-sized Win32 values, and ThisCall
-/// exists only on x86, so these declarations match only a 32-bit process.
+/// Every method of this part is extern and runs native code, and no wrapper stands between a
+/// caller and these functions. Several signatures use 32-bit types for pointer-sized Win32 values,
+/// and ThisCall exists only on x86, so these declarations match only a 32-bit process.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
     /// <summary>
     /// FixedAddressValueType keeps each field in this block at one address for the life of the app
