@@ -14,6 +14,6 @@ internal struct CPart
     public unsafe static void DestroyMembers(CPart* part)
     {
         // Only the member at offset 4 is released; other fields stay untouched.
-        Module1.eab((di*)((byte*)part + 4));
+        Module1.DestroyString((di*)((byte*)part + 4));
     }
 }

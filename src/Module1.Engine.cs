@@ -30,37 +30,37 @@ internal partial class Module1
 
 	internal static void ClearInitializedFlag()
 	{
-		ju = 0;
+		initializedFlag = 0;
 	}
 
 	internal static void ClearUninitializedFlag()
 	{
-		jk = 0;
+		uninitializedFlag = 0;
 	}
 
 	internal static void ClearStartupFlag()
 	{
-		jp = false;
+		startupFlag = false;
 	}
 
 	internal static void ResetFirstProgress()
 	{
-		jx = g.Progress.State.NotStarted;
+		firstProgress = g.Progress.State.NotStarted;
 	}
 
 	internal static void ResetSecondProgress()
 	{
-		js = g.Progress.State.NotStarted;
+		secondProgress = g.Progress.State.NotStarted;
 	}
 
 	internal static void ResetThirdProgress()
 	{
-		ka = g.Progress.State.NotStarted;
+		thirdProgress = g.Progress.State.NotStarted;
 	}
 
 	internal static void ResetFourthProgress()
 	{
-		jn = g.Progress.State.NotStarted;
+		fourthProgress = g.Progress.State.NotStarted;
 	}
 
 	internal unsafe static void InitializeDefaultAppDomain(g.LanguageSupport* self)
@@ -73,7 +73,7 @@ internal partial class Module1
 	internal unsafe static void InitializeUnloadHandler(g.LanguageSupport* self)
 	{
 		SetHandleText((j*)self, "The C++ module failed to load during registration for the unload events.\n");
-		Module1.dzr(new EventHandler(Module1.DomainUnload));
+		Module1.RegisterUnloadHandler(new EventHandler(Module1.DomainUnload));
 	}
 
 	internal static void RunAppExitCallback()
@@ -101,13 +101,13 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal static void DomainUnload(object source, EventArgs arguments)
 	{
-		// The exchange on jk lets the body run at most once until ClearUninitializedFlag resets
-		// jk. It only runs when ju is nonzero.
-		if (ju != 0 && Interlocked.Exchange(ref jk, 1) == 0)
+		// The exchange on uninitializedFlag lets the body run at most once until
+		// ClearUninitializedFlag resets it. It only runs when initializedFlag is nonzero.
+		if (initializedFlag != 0 && Interlocked.Exchange(ref uninitializedFlag, 1) == 0)
 		{
 			// The decrement is taken before the callback runs. cgq runs only for the call that
-			// brings kf to zero.
-			bool isLastReference = Interlocked.Decrement(ref kf) == 0;
+			// brings referenceCount to zero.
+			bool isLastReference = Interlocked.Decrement(ref referenceCount) == 0;
 			_app_exit_callback();
 			if (isLastReference)
 			{
@@ -122,7 +122,7 @@ internal partial class Module1
 	{
 		try
 		{
-			bool isLastReference = Interlocked.Decrement(ref kf) == 0;
+			bool isLastReference = Interlocked.Decrement(ref referenceCount) == 0;
 			Module1.RunAppExitCallback();
 			if (isLastReference)
 			{
@@ -148,8 +148,8 @@ internal partial class Module1
 		try
 		{
 			// The handle text is the message reported if loading fails. InitializeDefaultAppDomain
-			// and InitializeUnloadHandler overwrite it before their own step, so dzo reports the
-			// last stage reached.
+			// and InitializeUnloadHandler overwrite it before their own step, so ReportLoadFailure
+			// reports the last stage reached.
 			Module1.SetHandleText((j*)self, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
@@ -160,7 +160,7 @@ internal partial class Module1
 				// The increment and the flag are set inside a finally block so a thread abort
 				// cannot land between them. The catch blocks undo the count only when registered
 				// is true.
-				Interlocked.Increment(ref kf);
+				Interlocked.Increment(ref referenceCount);
 				registered = true;
 			}
 			Module1.cgn(self);
@@ -171,7 +171,7 @@ internal partial class Module1
 			{
 				Module1.CleanupAfterFailure(self, innerException);
 			}
-			Module1.dzo(Module1.GetHandleText((j*)self), innerException);
+			Module1.ReportLoadFailure(Module1.GetHandleText((j*)self), innerException);
 		}
 		catch
 		{
@@ -179,7 +179,7 @@ internal partial class Module1
 			{
 				Module1.CleanupAfterFailure(self, null);
 			}
-			Module1.dzo(Module1.GetHandleText((j*)self), null);
+			Module1.ReportLoadFailure(Module1.GetHandleText((j*)self), null);
 		}
 	}
 
@@ -253,9 +253,9 @@ internal partial class Module1
 			// 128 bytes hold 32 four-byte function pointers, hence a size of 32. End equal to
 			// begin marks an empty list, and the stored pointer is encoded.
 			IntPtr allocHGlobal = Marshal.AllocHGlobal(128);
-			Module1.kp = (delegate*<void>*)Module1._encode_pointer(allocHGlobal.ToPointer());
-			Module1.kq = Module1.kp;
-			Module1.ko = 32U;
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1._encode_pointer(allocHGlobal.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size = 32U;
 			return 1;
 		}
 		return 0;
@@ -319,7 +319,7 @@ internal partial class Module1
 	internal unsafe static sbyte* GetLogicErrorMessage(std.logic_error* self)
 	{
 		// The message string sits 12 bytes into the error object.
-		return Module1.eae((std.di*)((nint)self + 12));
+		return Module1.GetStringChars((std.di*)((nint)self + 12));
 	}
 
 	internal unsafe static TiXmlDocument* NodeToDocument(TiXmlNode* node)
@@ -442,7 +442,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static int GetBaseValue(CBase* self)
+	internal unsafe static int GetBaseID(CBase* self)
 	{
 		return *(int*)((nint)self + 8);
 	}
@@ -454,17 +454,17 @@ internal partial class Module1
 
 	internal unsafe static void DestroyPart(CPart* self)
 	{
-		Module1.eab((std.di*)((nint)self + 4));
+		Module1.DestroyString((std.di*)((nint)self + 4));
 	}
 
 	internal unsafe static void DestroyItemShopMenuItem(CItemShopState.MenuItem* self)
 	{
-		Module1.eab((std.di*)((nint)self + 28));
+		Module1.DestroyString((std.di*)((nint)self + 28));
 	}
 
 	internal unsafe static void DestroyMenuItem(CMenuState.MenuItem* self)
 	{
-		Module1.eab((std.di*)((nint)self + 28));
+		Module1.DestroyString((std.di*)((nint)self + 28));
 	}
 
 	internal unsafe static int GetShipIntValue(CShip* self)
@@ -479,10 +479,10 @@ internal partial class Module1
 
 	internal unsafe static CGameClass* GetGameInstance()
 	{
-		if (Module1.pk == null)
+		if (Module1.gameInstance == null)
 		{
-			// When construction throws, the finally block frees the memory and pk stays null, so
-			// the next call tries again. A null from @new also leaves pk null.
+			// When construction throws, the finally block frees the memory and gameInstance stays
+			// null, so the next call tries again. A null from @new also leaves gameInstance null.
 			CGameClass* memory = (CGameClass*)Module1.@new(2776U);
 			bool constructed = false;
 			CGameClass* instance;
@@ -490,7 +490,7 @@ internal partial class Module1
 			{
 				if (memory != null)
 				{
-					instance = Module1.cjs(memory);
+					instance = Module1.ConstructGameClass(memory);
 				}
 				else
 				{
@@ -505,9 +505,9 @@ internal partial class Module1
 					Module1.delete((void*)memory);
 				}
 			}
-			Module1.pk = instance;
+			Module1.gameInstance = instance;
 		}
-		return Module1.pk;
+		return Module1.gameInstance;
 	}
 
 	internal unsafe static void IgnoreMessage(CBaseMessage* pMsg)
@@ -618,7 +618,7 @@ internal partial class Module1
 		return (void*)self;
 	}
 
-	internal unsafe static void TidyBuffer(std.dy* self)
+	internal unsafe static void TidySoundFileVector(std.dy* self)
 	{
 		uint first = (uint)(*(int*)((nint)self + 4));
 		if (first != 0)
@@ -757,7 +757,7 @@ internal partial class Module1
 				{
 					// Each part's member at +4 is destroyed before the block is freed. Pointers
 					// are zeroed afterwards so a second call does nothing.
-					Module1.eab((std.di*)((nint)current + 4));
+					Module1.DestroyString((std.di*)((nint)current + 4));
 					current = (CPart*)((nint)current + 52);
 				}
 				while (current != last);
@@ -780,7 +780,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.eab(current);
+					Module1.DestroyString(current);
 					// Strings are 28 bytes apart.
 					current = (std.di*)((nint)current + 28);
 				}
@@ -825,7 +825,7 @@ internal partial class Module1
 			CPart* current = _First;
 			do
 			{
-				Module1.eab((std.di*)((nint)current + 4));
+				Module1.DestroyString((std.di*)((nint)current + 4));
 				current = (CPart*)((nint)current + 52);
 			}
 			while (current != _Last);
@@ -844,7 +844,7 @@ internal partial class Module1
 			std.di* current = _First;
 			do
 			{
-				Module1.eab(current);
+				Module1.DestroyString(current);
 				current = (std.di*)((nint)current + 28);
 			}
 			while (current != _Last);
@@ -864,7 +864,7 @@ internal partial class Module1
 				// The left link is read before the node is deleted.
 				node = (std.ev._Node*)(*(int*)node);
 				std.fb* value = (std.fb*)((nint)_Rootnode + 12);
-				Module1.eab((std.di*)value);
+				Module1.DestroyString((std.di*)value);
 				Module1.delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -901,12 +901,12 @@ internal partial class Module1
 	internal unsafe static void DestroyNodeValue(std.ex* self, std.ev._Node* _Ptr)
 	{
 		std.fb* value = (std.fb*)((nint)_Ptr + 12);
-		Module1.eab((std.di*)value);
+		Module1.DestroyString((std.di*)value);
 	}
 
 	internal unsafe static void DestroyPair(std.fb* self)
 	{
-		Module1.eab((std.di*)self);
+		Module1.DestroyString((std.di*)self);
 	}
 
 	internal unsafe static sbyte* IsNilOf(std.ev._Node* _Pnode)
@@ -916,7 +916,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyPartInAllocator(std.en* self, CPart* _Ptr)
 	{
-		Module1.eab((std.di*)((nint)_Ptr + 4));
+		Module1.DestroyString((std.di*)((nint)_Ptr + 4));
 	}
 
 	internal unsafe static void NormalizePlane(CCamera.tFrustumPlane* self)

@@ -29,9 +29,9 @@ internal partial class Module1
 
     internal unsafe static COutroState* GetOutroState()
     {
-        // Built once and kept. When @new returns null, ceq stays null and the next call tries
-        // again.
-        if (ceq == null)
+        // Built once and kept. When @new returns null, outroState stays null and the next call
+        // tries again.
+        if (outroState == null)
         {
             COutroState* memory = (COutroState*)@new(532u);
             bool constructed = false;
@@ -40,7 +40,7 @@ internal partial class Module1
             {
                 if (memory != null)
                 {
-                    created = dyw(memory);
+                    created = ConstructOutroState(memory);
                 }
                 else
                 {
@@ -50,15 +50,15 @@ internal partial class Module1
             }
             finally
             {
-                // If dyw throws, the block is freed and ceq is left unset.
+                // If ConstructOutroState throws, the block is freed and outroState is left unset.
                 if (!constructed)
                 {
                     delete((void*)memory);
                 }
             }
-            ceq = created;
+            outroState = created;
         }
-        return ceq;
+        return outroState;
     }
 
     internal unsafe static di* CopyRange(di* _First, di* _Last, di* _Dest)
@@ -69,7 +69,7 @@ internal partial class Module1
         // Copies front to back, so _Dest must not start inside (_First, _Last).
         for (di* source = _First; source != _Last; source = (di*)((byte*)source + 28))
         {
-            eac(_Dest, source);
+            AssignString(_Dest, source);
             _Dest = (di*)((byte*)_Dest + 28);
         }
         return end;

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    internal static unsafe sbyte* dma(sbyte* p, TiXmlEncoding encoding)
+    internal static unsafe sbyte* SkipWhiteSpace(sbyte* p, TiXmlEncoding encoding)
     {
         // A null or empty input returns null, not the pointer. Any other input returns a pointer
         // to the first byte not skipped, which may be the terminator.
@@ -62,7 +62,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dmd(sbyte* p, sbyte* endTag, [MarshalAs(UnmanagedType.U1)] bool ignoreCase, TiXmlEncoding encoding)
+    internal static unsafe bool StartsWith(sbyte* p, sbyte* endTag, [MarshalAs(UnmanagedType.U1)] bool ignoreCase, TiXmlEncoding encoding)
     {
         // Only a prefix test: p is never advanced. A null or empty p gives false, and an empty
         // endTag matches any non-empty p.
@@ -132,17 +132,17 @@ internal unsafe partial class Module1
         return false;
     }
 
-    internal static unsafe CD3DPlane* dmq(CD3DPlane* b)
+    internal static unsafe CD3DPlane* InitPlane(CD3DPlane* self)
     {
         // Twelve 32-bit slots, 0 to 11, all end up zero. Int and float zero share the all-zero bit
         // pattern, so the mixed views write the same bytes. The pointer is returned for chaining.
-        int* words = (int*)b;
+        int* words = (int*)self;
         words[0] = 0;
         words[1] = 0;
         words[3] = 0;
         words[2] = 0;
 
-        float* values = (float*)b;
+        float* values = (float*)self;
         values[8] = 0f;
         values[7] = 0f;
         values[6] = 0f;
@@ -151,103 +151,103 @@ internal unsafe partial class Module1
         values[11] = 0f;
         values[10] = 0f;
         values[9] = 0f;
-        return b;
+        return self;
     }
 
-    internal static unsafe void dmr(CD3DPlane* b)
+    internal static unsafe void DestroyPlane(CD3DPlane* self)
     {
     }
 
-    internal static unsafe void dmu(CBase* b, _D3DMATERIAL9* m)
+    internal static unsafe void SetBaseMaterial(CBase* self, _D3DMATERIAL9* m)
     {
         // A null material leaves the pointer already stored at offset 92 as it is.
         if (m != null)
         {
-            *(_D3DMATERIAL9**)((byte*)b + 92) = m;
+            *(_D3DMATERIAL9**)((byte*)self + 92) = m;
         }
     }
 
-    internal static unsafe void dmv(CBase* b, int nID)
+    internal static unsafe void SetBaseID(CBase* self, int nID)
     {
-        *(int*)((byte*)b + 8) = nID;
+        *(int*)((byte*)self + 8) = nID;
     }
 
-    internal static unsafe float dmw(CBoundingBox* b)
+    internal static unsafe float GetBoxHeight(CBoundingBox* self)
     {
-        return *(float*)((byte*)b + 36);
+        return *(float*)((byte*)self + 36);
     }
 
-    internal static unsafe int dmx(CGameClass* b)
+    internal static unsafe int dmx(CGameClass* self)
     {
-        return *(int*)((byte*)b + 2224);
+        return *(int*)((byte*)self + 2224);
     }
 
-    internal static unsafe int dmy(CPowerUp* b, string szFileName)
+    internal static unsafe int LoadPowerUpAnimation(CPowerUp* self, string szFileName)
     {
         // The animation object lives inside the power-up at offset 124.
-        var retval = dnn((CAnimation*)((byte*)b + 124), szFileName);
+        var retval = LoadAnimation((CAnimation*)((byte*)self + 124), szFileName);
 
         // The flag at byte 141 is set only when the animation at offset 124 loads, so a failed
         // load keeps its old value.
         if (retval)
         {
-            *((sbyte*)b + 141) = 1;
+            *((sbyte*)self + 141) = 1;
             return 1;
         }
 
         return 0;
     }
 
-    internal static unsafe float dmz(CPowerUp* b)
+    internal static unsafe float dmz(CPowerUp* self)
     {
-        return *(float*)((byte*)b + 116);
+        return *(float*)((byte*)self + 116);
     }
 
-    internal static unsafe float dna(CPowerUp* b)
+    internal static unsafe float dna(CPowerUp* self)
     {
-        return *(float*)((byte*)b + 120);
+        return *(float*)((byte*)self + 120);
     }
 
-    internal static unsafe void dnb(CPowerUp* b, int n)
+    internal static unsafe void dnb(CPowerUp* self, int n)
     {
-        *(int*)((byte*)b + 100) = n;
+        *(int*)((byte*)self + 100) = n;
     }
 
-    internal static unsafe void dnc(CPowerUp* b, int n)
+    internal static unsafe void dnc(CPowerUp* self, int n)
     {
-        *(int*)((byte*)b + 104) = n;
+        *(int*)((byte*)self + 104) = n;
     }
 
-    internal static unsafe void dnd(CPowerUp* b, int n)
+    internal static unsafe void dnd(CPowerUp* self, int n)
     {
-        *(int*)((byte*)b + 108) = n;
+        *(int*)((byte*)self + 108) = n;
     }
 
-    internal static unsafe void dne(CPowerUp* b, int n)
+    internal static unsafe void dne(CPowerUp* self, int n)
     {
-        *(int*)((byte*)b + 112) = n;
+        *(int*)((byte*)self + 112) = n;
     }
 
-    internal static unsafe void dnp(std.iu* b)
+    internal static unsafe void TidyAnimVector(std.iu* self)
     {
         // Slot 1 is the buffer start and slot 2 the end of the used elements. The buffer is
         // deleted only when non-null, and slots 1 to 3 are cleared so the sizes read zero
         // afterwards.
-        var ptr = ((uint*)b)[1];
+        var ptr = ((uint*)self)[1];
 
         if (ptr != 0)
         {
             delete(ptr);
         }
 
-        ((uint*)b)[1] = 0;
-        ((uint*)b)[2] = 0;
-        ((uint*)b)[3] = 0;
+        ((uint*)self)[1] = 0;
+        ((uint*)self)[2] = 0;
+        ((uint*)self)[3] = 0;
     }
 
-    internal static unsafe uint dnq(std.iu* b)
+    internal static unsafe uint GetAnimVectorSize(std.iu* self)
     {
-        uint first = ((uint*)b)[1];
+        uint first = ((uint*)self)[1];
         int count;
 
         if (first == 0u)
@@ -258,13 +258,13 @@ internal unsafe partial class Module1
         {
             // Elements are 4-byte pointers, so the byte span is shifted by 2. Example: start
             // 0x1000 and end 0x100C give 3. A null start counts as empty.
-            count = (((int*)b)[2] - (int)first) >> 2;
+            count = (((int*)self)[2] - (int)first) >> 2;
         }
 
         return (uint)count;
     }
 
-    internal static unsafe CAnimation.tAnim** dnt(std.iu* b, CAnimation.tAnim** _Ptr, uint _Count, CAnimation.tAnim** _Val)
+    internal static unsafe CAnimation.tAnim** FillAnims(std.iu* self, CAnimation.tAnim** _Ptr, uint _Count, CAnimation.tAnim** _Val)
     {
         uint remaining = _Count;
         CAnimation.tAnim** dest = _Ptr;
@@ -280,12 +280,12 @@ internal unsafe partial class Module1
         return (CAnimation.tAnim**)((byte*)_Ptr + _Count * 4u);
     }
 
-    internal static unsafe void dnw(std.iv* b, CAnimation.tAnim** _Ptr, uint count)
+    internal static unsafe void DeallocateAnims(std.iv* self, CAnimation.tAnim** _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe CAnimation.tAnim** dny(std.iu* b, CAnimation.tAnim** _First, CAnimation.tAnim** _Last, CAnimation.tAnim** _Ptr)
+    internal static unsafe CAnimation.tAnim** CopyAnims(std.iu* self, CAnimation.tAnim** _First, CAnimation.tAnim** _Last, CAnimation.tAnim** _Ptr)
     {
         uint count = (uint)(((byte*)_Last - (byte*)_First) >> 2);
         var byteCount = (int)count * 4;
@@ -301,7 +301,7 @@ internal unsafe partial class Module1
         return end;
     }
 
-    internal static unsafe CAnimation.tAnim** dnz(CAnimation.tAnim** _First, CAnimation.tAnim** _Last, CAnimation.tAnim** _Dest)
+    internal static unsafe CAnimation.tAnim** CopyAnimsBackward(CAnimation.tAnim** _First, CAnimation.tAnim** _Last, CAnimation.tAnim** _Dest)
     {
         var count = (int)(((byte*)_Last - (byte*)_First) >> 2);
         var byteCount = count * 4;
@@ -317,9 +317,9 @@ internal unsafe partial class Module1
         return start;
     }
 
-    internal static unsafe void dom(CBoundingBox* b)
+    internal static unsafe void ComputeBoxBounds(CBoundingBox* self)
     {
-        float* box = (float*)b;
+        float* box = (float*)self;
 
         // Slots 5 to 7 hold the centre and slots 8 to 10 the full size. Minimums go to slots 14 to
         // 16 and maximums to 17 to 19, each centre minus or plus half the size, worked in double
@@ -330,14 +330,14 @@ internal unsafe partial class Module1
         float x2 = (float)(box[5] + halfWidth);
         box[17] = x2;
 
-        double halfDepth = box[9] * 0.5;
-        box[15] = (float)(box[6] - halfDepth);
-        box[18] = (float)(box[6] + halfDepth);
+        double halfHeight = box[9] * 0.5;
+        box[15] = (float)(box[6] - halfHeight);
+        box[18] = (float)(box[6] + halfHeight);
 
-        double halfHeight = box[10] * 0.5;
-        float z1 = (float)(box[7] - halfHeight);
+        double halfDepth = box[10] * 0.5;
+        float z1 = (float)(box[7] - halfDepth);
         box[16] = z1;
-        float z2 = (float)(box[7] + halfHeight);
+        float z2 = (float)(box[7] + halfDepth);
         box[19] = z2;
 
         float halfX = (float)(((double)x2 - (double)x1) * 0.5);
@@ -349,23 +349,23 @@ internal unsafe partial class Module1
         box[20] = (float)Math.Sqrt((double)(float)((double)(float)((double)halfX * halfX) + (double)(float)((double)halfZ * halfZ)));
     }
 
-    internal static unsafe void dov(std.ef* b)
+    internal static unsafe void TidyTriangleVector(std.ef* self)
     {
-        var ptr = ((uint*)b)[1];
+        var ptr = ((uint*)self)[1];
 
         if (ptr != 0)
         {
             delete(ptr);
         }
 
-        ((uint*)b)[1] = 0;
-        ((uint*)b)[2] = 0;
-        ((uint*)b)[3] = 0;
+        ((uint*)self)[1] = 0;
+        ((uint*)self)[2] = 0;
+        ((uint*)self)[3] = 0;
     }
 
-    internal static unsafe uint dow(std.ef* b)
+    internal static unsafe uint GetTriangleVectorSize(std.ef* self)
     {
-        var ptr = ((uint*)b)[1];
+        var ptr = ((uint*)self)[1];
 
         if (ptr == 0)
         {
@@ -373,81 +373,81 @@ internal unsafe partial class Module1
         }
 
         // Each triangle element is 36 bytes. Example: a used span of 108 bytes holds 3.
-        return (uint)((((int*)b)[2] - (int)ptr) / 36);
+        return (uint)((((int*)self)[2] - (int)ptr) / 36);
     }
 
-    internal static unsafe CCollisionEngine.tTriangle* dox(std.ef* b, uint _Pos)
+    internal static unsafe CCollisionEngine.tTriangle* GetTriangleAt(std.ef* self, uint _Pos)
     {
-        var ptr = ((uint*)b)[1];
+        var ptr = ((uint*)self)[1];
 
         // The null and range check comes before the address is built. Example: _Pos 2 is 72 bytes
         // past the start.
-        if (ptr == 0 || _Pos >= (uint)((((int*)b)[2] - (int)ptr) / 36))
+        if (ptr == 0 || _Pos >= (uint)((((int*)self)[2] - (int)ptr) / 36))
         {
             _invalid_parameter_noinfo();
         }
 
-        return (CCollisionEngine.tTriangle*)(_Pos * 36u + ((uint*)b)[1]);
+        return (CCollisionEngine.tTriangle*)(_Pos * 36u + ((uint*)self)[1]);
     }
 
-    internal static unsafe void dpd(std.ew* b, CCollisionEngine.tTriangle* _Ptr, uint count)
+    internal static unsafe void DeallocateTriangles(std.ew* self, CCollisionEngine.tTriangle* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void dpk(CAttractState* b, CGameClass* cgc)
+    internal static unsafe void dpk(CAttractState* self, CGameClass* game)
     {
     }
 
     /// <summary>
     /// Bit 16 is set on the flags at offset 40 with OR, so bits already set stay set.
     /// </summary>
-    internal static unsafe void dpn(CAttractState* b, CGameClass* cgc)
+    internal static unsafe void dpn(CAttractState* self, CGameClass* game)
     {
-        *(int*)((byte*)cgc + 40) |= 16;
-        cpm(*(int*)((byte*)cgc + 8), 0, 0, 0);
-        cvm(*(int*)((byte*)cgc + 24), *(int*)((byte*)cgc + 2256), 0u);
+        *(int*)((byte*)game + 40) |= 16;
+        cpm(*(int*)((byte*)game + 8), 0, 0, 0);
+        cvm(*(int*)((byte*)game + 24), *(int*)((byte*)game + 2256), 0u);
     }
 
-    internal static unsafe void dpr(CCredits* b, CGameClass* cgc)
+    internal static unsafe void dpr(CCredits* self, CGameClass* game)
     {
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 8));
-        cuh(*(int*)((byte*)cgc + 16), *(int*)((byte*)cgc + 2296));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 8));
+        cuh(*(int*)((byte*)game + 16), *(int*)((byte*)game + 2296));
     }
 
-    internal static unsafe void dpu(CExitState* b, CGameClass* cgc)
+    internal static unsafe void dpu(CExitState* self, CGameClass* game)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpv(CExitState* b, CGameClass* cgc)
+    internal static unsafe bool dpv(CExitState* self, CGameClass* game)
     {
         return true;
     }
 
-    internal static unsafe void dpw(CExitState* b, CGameClass* cgc)
+    internal static unsafe void dpw(CExitState* self, CGameClass* game)
     {
     }
 
-    internal static unsafe void dpx(CExitState* b, CGameClass* cgc)
+    internal static unsafe void dpx(CExitState* self, CGameClass* game)
     {
     }
 
-    internal static unsafe void dpz(CGameIntroState* b, CGameClass* cgc)
+    internal static unsafe void dpz(CGameIntroState* self, CGameClass* game)
     {
-        dqe(b);
+        dqe(self);
     }
 
-    internal static unsafe void dqb(CGameIntroState* b, CGameClass* cgc)
+    internal static unsafe void dqb(CGameIntroState* self, CGameClass* game)
     {
     }
 
-    internal static unsafe CGameIntroState* dqd()
+    internal static unsafe CGameIntroState* GetGameIntroState()
     {
         // Built once and kept in the static. If the constructor throws, the finally block frees
         // the raw memory and the static stays null, so a later call tries again. A null allocation
         // also leaves it null.
-        if (bga == null)
+        if (gameIntroState == null)
         {
             CGameIntroState* memory = (CGameIntroState*)@new(544u);
             bool constructed = false;
@@ -456,12 +456,12 @@ internal unsafe partial class Module1
             {
                 if (memory != null)
                 {
-                    bga = dpy(memory);
+                    gameIntroState = ConstructGameIntroState(memory);
                     constructed = true;
                 }
                 else
                 {
-                    bga = null;
+                    gameIntroState = null;
                     constructed = true;
                 }
             }
@@ -474,22 +474,22 @@ internal unsafe partial class Module1
             }
         }
 
-        return bga;
+        return gameIntroState;
     }
 
-    internal static unsafe uint dqf(std.eg* b)
+    internal static unsafe uint GetStringVectorSize(std.eg* self)
     {
-        var ptr = ((uint*)b)[1];
+        var ptr = ((uint*)self)[1];
 
         if (ptr == 0)
         {
             return 0u;
         }
 
-        return (uint)((((int*)b)[2] - (int)ptr) / 28);
+        return (uint)((((int*)self)[2] - (int)ptr) / 28);
     }
 
-    internal static unsafe std.di* dql(std.di* _First, std.di* _Last, std.di* _Dest)
+    internal static unsafe std.di* CopyStringsBackward(std.di* _First, std.di* _Last, std.di* _Dest)
     {
         // The start is worked out before copying and is returned even when the range is empty.
         // Example: three 28-byte elements give a start of _Dest minus 84.
@@ -513,7 +513,7 @@ internal unsafe partial class Module1
         return start;
     }
 
-    internal static unsafe void dqn(std.eo* b, std.di* _Ptr, std.di* _Val)
+    internal static unsafe void ConstructStringAt(std.eo* self, std.di* _Ptr, std.di* _Val)
     {
         // The copy is built in place at _Ptr. A null _Ptr skips construction, and a throwing copy
         // releases the memory through the matching placement delete.
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
         {
             if (_Ptr != null)
             {
-                eaa(_Ptr, _Val);
+                ConstructString(_Ptr, _Val);
             }
 
             constructed = true;
@@ -539,84 +539,84 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void dqr(CHighScore* b, CGameClass* cgc)
+    internal static unsafe void dqr(CHighScore* self, CGameClass* game)
     {
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 8));
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 12));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 8));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 12));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dqs(CHighScore* b, CGameClass* cgc)
+    internal static unsafe bool HandleHighScoreInput(CHighScore* self, CGameClass* game)
     {
         // Any one of the three checks is enough. It plays the sound, then makes the same call on
-        // cgc as the other screens' input handlers.
-        var bShouldResetInput = cqk(*(int*)((byte*)cgc + 20)) != 0 || cqn(*(int*)((byte*)cgc + 20), 7, 0) != 0 || cqn(*(int*)((byte*)cgc + 20), 6, 0) != 0;
+        // game as the other screens' input handlers.
+        var bShouldResetInput = cqk(*(int*)((byte*)game + 20)) != 0 || cqn(*(int*)((byte*)game + 20), 7, 0) != 0 || cqn(*(int*)((byte*)game + 20), 6, 0) != 0;
 
         if (bShouldResetInput)
         {
-            cug(*(int*)((byte*)cgc + 16), *(int*)((byte*)cgc + 2296), 0u);
-            cke(cgc);
+            cug(*(int*)((byte*)game + 16), *(int*)((byte*)game + 2296), 0u);
+            cke(game);
         }
 
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dqy(CItemShopState* b, CGameClass* cgc)
+    internal static unsafe bool HandleItemShopInput(CItemShopState* self, CGameClass* game)
     {
-        var inputStateMachine = *(int*)((byte*)cgc + 20);
+        var inputStateMachine = *(int*)((byte*)game + 20);
 
         if (cql(inputStateMachine, 44) != 0 || cqn(inputStateMachine, 5, 0) != 0)
         {
             // The bonus of 1000 at player offset 480 applies only while the field at offset 2208
             // equals 1. Otherwise the key is ignored here.
-            if (*(int*)((byte*)cgc + 2208) == 1)
+            if (*(int*)((byte*)game + 2208) == 1)
             {
-                CPlayer* player = *(CPlayer**)((byte*)cgc + 88);
+                CPlayer* player = *(CPlayer**)((byte*)game + 88);
                 *(int*)((byte*)player + 480) += 1000;
             }
         }
 
-        var fCurrOption = *(int*)((byte*)b + 524);
+        var fCurrOption = *(int*)((byte*)self + 524);
 
         // Only one handler runs per call, tested in the order 4, 1, 2, so bit 4 wins when several
         // bits are set.
         if ((fCurrOption & 4) != 0)
         {
-            dqz(b, cgc);
+            dqz(self, game);
         }
         else if ((fCurrOption & 1) != 0)
         {
-            drb(b, cgc);
+            drb(self, game);
         }
         else if ((fCurrOption & 2) != 0)
         {
-            dra(b, cgc);
+            dra(self, game);
         }
 
         return true;
     }
 
-    internal static unsafe void drd(CItemShopState* b, CGameClass* cgc)
+    internal static unsafe void drd(CItemShopState* self, CGameClass* game)
     {
-        *(int*)((byte*)cgc + 2372) = 0;
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 476));
+        *(int*)((byte*)game + 2372) = 0;
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 476));
         // Three entries with a 60-byte stride, at offsets 568, 628 and 688.
         var remaining = 3u;
-        var font = (byte*)b + 568;
+        var font = (byte*)self + 568;
 
         do
         {
-            ctc(*(int*)((byte*)cgc + 28), *(int*)font);
+            ctc(*(int*)((byte*)game + 28), *(int*)font);
             font += 60;
             remaining = remaining - 1;
         }
         while (remaining > 0u);
     }
 
-    internal static unsafe CItemShopState* drf()
+    internal static unsafe CItemShopState* GetItemShopState()
     {
-        if (bhe == null)
+        if (itemShopState == null)
         {
             CItemShopState* memory = (CItemShopState*)@new(736u);
             bool constructed = false;
@@ -625,12 +625,12 @@ internal unsafe partial class Module1
             {
                 if (memory != null)
                 {
-                    bhe = dqw(memory);
+                    itemShopState = ConstructItemShopState(memory);
                     constructed = true;
                 }
                 else
                 {
-                    bhe = null;
+                    itemShopState = null;
                     constructed = true;
                 }
             }
@@ -643,15 +643,15 @@ internal unsafe partial class Module1
             }
         }
 
-        return bhe;
+        return itemShopState;
     }
 
-    internal static unsafe void dru(std.je* b)
+    internal static unsafe void dru(std.je* self)
     {
-        eab((std.di*)b);
+        DestroyString((std.di*)self);
     }
 
-    internal static unsafe CBase* drz()
+    internal static unsafe CBase* CreateBase()
     {
         // Unlike the singleton getters, each call makes a new object that the caller owns. A null
         // allocation gives null, and a throwing constructor frees the raw memory before the
@@ -665,7 +665,7 @@ internal unsafe partial class Module1
 
             if (memory != null)
             {
-                result = dac(memory);
+                result = ConstructBase(memory);
                 constructed = true;
             }
             else
@@ -685,7 +685,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe CBase* dsa()
+    internal static unsafe CBase* CreatePlayer()
     {
         // The requested size must cover the whole derived object. The result is returned as its
         // CBase base.
@@ -698,7 +698,7 @@ internal unsafe partial class Module1
 
             if (memory != null)
             {
-                result = (CBase*)dbz(memory);
+                result = (CBase*)ConstructPlayer(memory);
                 constructed = true;
             }
             else
@@ -718,7 +718,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe CBase* dsb()
+    internal static unsafe CBase* CreatePowerUp()
     {
         CPowerUp* memory = (CPowerUp*)@new(200u);
         bool constructed = false;
@@ -729,7 +729,7 @@ internal unsafe partial class Module1
 
             if (memory != null)
             {
-                result = (CBase*)dde(memory);
+                result = (CBase*)ConstructPowerUp(memory);
                 constructed = true;
             }
             else
@@ -749,7 +749,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe CBase* dsc()
+    internal static unsafe CBase* CreateWeapon()
     {
         CWeapon* memory = (CWeapon*)@new(448u);
         bool constructed = false;
@@ -760,7 +760,7 @@ internal unsafe partial class Module1
 
             if (memory != null)
             {
-                result = (CBase*)dgt(memory);
+                result = (CBase*)ConstructWeapon(memory);
                 constructed = true;
             }
             else
@@ -780,7 +780,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe CBase* dsd()
+    internal static unsafe CBase* CreateEnemy()
     {
         CEnemy* memory = (CEnemy*)@new(1056u);
         bool constructed = false;
@@ -791,7 +791,7 @@ internal unsafe partial class Module1
 
             if (memory != null)
             {
-                result = (CBase*)dat(memory);
+                result = (CBase*)ConstructEnemy(memory);
                 constructed = true;
             }
             else
@@ -811,7 +811,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe CBase* dse()
+    internal static unsafe CBase* CreateInvisibleWall()
     {
         CInvisibleWall* memory = (CInvisibleWall*)@new(144u);
         bool constructed = false;
@@ -822,7 +822,7 @@ internal unsafe partial class Module1
 
             if (memory != null)
             {
-                result = (CBase*)con(memory);
+                result = (CBase*)ConstructInvisibleWall(memory);
                 constructed = true;
             }
             else
@@ -843,16 +843,16 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dsp(COptions* b, CGameClass* cgc)
+    internal static unsafe bool UpdateOptionsLayout(COptions* self, CGameClass* game)
     {
-        float* arrowX = (float*)((byte*)b + 500);
-        float* arrowY = (float*)((byte*)b + 504);
-        float* textX = (float*)((byte*)b + 508);
-        float* textY = (float*)((byte*)b + 512);
+        float* arrowX = (float*)((byte*)self + 500);
+        float* arrowY = (float*)((byte*)self + 504);
+        float* textX = (float*)((byte*)self + 508);
+        float* textY = (float*)((byte*)self + 512);
 
         // The layout follows the selector at offset 2372. Only values 0 to 4 are handled, and any
         // other value leaves all four coordinates as they were.
-        switch (*(int*)((byte*)cgc + 2372))
+        switch (*(int*)((byte*)game + 2372))
         {
             case 0:
                 *textX = 480f;
@@ -862,7 +862,7 @@ internal unsafe partial class Module1
                 break;
             case 1:
                 // For row 1 the arrow x depends on bit 1 of the flags at offset 40.
-                if ((*(int*)((byte*)cgc + 40) & 1) != 0)
+                if ((*(int*)((byte*)game + 40) & 1) != 0)
                 {
                     *textX = 86f;
                     *textY = 100f;
@@ -901,19 +901,19 @@ internal unsafe partial class Module1
         return true;
     }
 
-    internal static unsafe void dsq(COptions* b, CGameClass* cgc)
+    internal static unsafe void dsq(COptions* self, CGameClass* game)
     {
-        *(int*)((byte*)cgc + 2372) = 2;
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 484));
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 488));
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 492));
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 496));
-        *(int*)((byte*)cgc + 1896) = 0;
+        *(int*)((byte*)game + 2372) = 2;
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 484));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 488));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 492));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 496));
+        *(int*)((byte*)game + 1896) = 0;
     }
 
-    internal static unsafe COptions* dss()
+    internal static unsafe COptions* GetOptions()
     {
-        if (bkw == null)
+        if (options == null)
         {
             COptions* memory = (COptions*)@new(544u);
             bool constructed = false;
@@ -922,12 +922,12 @@ internal unsafe partial class Module1
             {
                 if (memory != null)
                 {
-                    bkw = dsm(memory);
+                    options = ConstructOptions(memory);
                     constructed = true;
                 }
                 else
                 {
-                    bkw = null;
+                    options = null;
                     constructed = true;
                 }
             }
@@ -940,23 +940,23 @@ internal unsafe partial class Module1
             }
         }
 
-        return bkw;
+        return options;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dsu(CPauseState* b, CGameClass* cgc)
+    internal static unsafe bool HandlePauseInput(CPauseState* self, CGameClass* game)
     {
-        if (cql(*(int*)((byte*)cgc + 20), 25) != 0)
+        if (cql(*(int*)((byte*)game + 20), 25) != 0)
         {
-            cke(cgc);
+            cke(game);
         }
 
         return true;
     }
 
-    internal static unsafe CPostgame* dta()
+    internal static unsafe CPostgame* GetPostgame()
     {
-        if (blx == null)
+        if (postgame == null)
         {
             CPostgame* memory = (CPostgame*)@new(520u);
             bool constructed = false;
@@ -965,12 +965,12 @@ internal unsafe partial class Module1
             {
                 if (memory != null)
                 {
-                    blx = dsz(memory);
+                    postgame = ConstructPostgame(memory);
                     constructed = true;
                 }
                 else
                 {
-                    blx = null;
+                    postgame = null;
                     constructed = true;
                 }
             }
@@ -983,12 +983,12 @@ internal unsafe partial class Module1
             }
         }
 
-        return blx;
+        return postgame;
     }
 
-    internal static unsafe CPregame* dth()
+    internal static unsafe CPregame* GetPregame()
     {
-        if (bms == null)
+        if (pregame == null)
         {
             CPregame* memory = (CPregame*)@new(640u);
             bool constructed = false;
@@ -997,12 +997,12 @@ internal unsafe partial class Module1
             {
                 if (memory != null)
                 {
-                    bms = dtg(memory);
+                    pregame = ConstructPregame(memory);
                     constructed = true;
                 }
                 else
                 {
-                    bms = null;
+                    pregame = null;
                     constructed = true;
                 }
             }
@@ -1015,72 +1015,72 @@ internal unsafe partial class Module1
             }
         }
 
-        return bms;
+        return pregame;
     }
 
-    internal static unsafe void dtk(CPregame* b, CGameClass* cgc)
+    internal static unsafe void dtk(CPregame* self, CGameClass* game)
     {
         // dtn runs first, then the four entries at offsets 8, 12, 608 and 612 go to ctc.
-        dtn(b, cgc);
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 8));
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 12));
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 608));
-        ctc(*(int*)((byte*)cgc + 28), *(int*)((byte*)b + 612));
+        dtn(self, game);
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 8));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 12));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 608));
+        ctc(*(int*)((byte*)game + 28), *(int*)((byte*)self + 612));
     }
 
-    internal static unsafe void dtw(CSelectionState* b, CGameClass* cgc)
+    internal static unsafe void dtw(CSelectionState* self, CGameClass* game)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dtx(CSelectionState* b, CGameClass* cgc)
+    internal static unsafe bool dtx(CSelectionState* self, CGameClass* game)
     {
         return true;
     }
 
-    internal static unsafe void dty(CSelectionState* b, CGameClass* cgc)
+    internal static unsafe void dty(CSelectionState* self, CGameClass* game)
     {
     }
 
-    internal static unsafe void dtz(CSelectionState* b, CGameClass* cgc)
+    internal static unsafe void dtz(CSelectionState* self, CGameClass* game)
     {
     }
 
-    internal static unsafe void dus(CAgressiveAIState* b, float fElapsedTime)
+    internal static unsafe void UpdateAgressiveAIState(CAgressiveAIState* self, float fElapsedTime)
     {
-        dva((CBaseAIState*)b, fElapsedTime);
+        UpdateBaseAIState((CBaseAIState*)self, fElapsedTime);
     }
 
-    internal static unsafe void dut(CAgressiveAIState* b)
-    {
-    }
-
-    internal static unsafe void duz(CBaseAIState* b)
+    internal static unsafe void dut(CAgressiveAIState* self)
     {
     }
 
-    internal static unsafe void dvb(CBaseAIState* b)
+    internal static unsafe void duz(CBaseAIState* self)
     {
     }
 
-    internal static unsafe void dvf(CNormalAIState* b)
+    internal static unsafe void dvb(CBaseAIState* self)
     {
     }
 
-    internal static unsafe void dvi(CPassiveAIState* b, float fElapsedTime)
-    {
-        dva((CBaseAIState*)b, fElapsedTime);
-    }
-
-    internal static unsafe void dvj(CPassiveAIState* b)
+    internal static unsafe void dvf(CNormalAIState* self)
     {
     }
 
-    internal static unsafe void dvw(CHUD* b)
+    internal static unsafe void UpdatePassiveAIState(CPassiveAIState* self, float fElapsedTime)
+    {
+        UpdateBaseAIState((CBaseAIState*)self, fElapsedTime);
+    }
+
+    internal static unsafe void dvj(CPassiveAIState* self)
+    {
+    }
+
+    internal static unsafe void dvw(CHUD* self)
     {
         // Four HUD items in a row from offset 0, 92 bytes apart.
         var remaining = 4u;
-        var item = (byte*)b;
+        var item = (byte*)self;
 
         do
         {
@@ -1091,9 +1091,9 @@ internal unsafe partial class Module1
         while (remaining > 0u);
     }
 
-    internal static unsafe uint dwr(std.dy* b)
+    internal static unsafe uint GetSoundFileVectorSize(std.dy* self)
     {
-        var ptr = ((uint*)b)[1];
+        var ptr = ((uint*)self)[1];
 
         if (ptr == 0)
         {
@@ -1101,25 +1101,25 @@ internal unsafe partial class Module1
         }
 
         // Sound file entries are 272 bytes each. Example: a used span of 544 bytes holds 2.
-        return (uint)((((int*)b)[2] - (int)ptr) / 272);
+        return (uint)((((int*)self)[2] - (int)ptr) / 272);
     }
 
-    internal static unsafe C3DSound.tFile* dws(std.dy* b, uint _Pos)
+    internal static unsafe C3DSound.tFile* GetSoundFileAt(std.dy* self, uint _Pos)
     {
-        var ptr = ((uint*)b)[1];
+        var ptr = ((uint*)self)[1];
 
         // The check runs before indexing, and a null buffer counts as out of range.
-        if (ptr == 0 || _Pos >= (uint)((((int*)b)[2] - (int)ptr) / 272))
+        if (ptr == 0 || _Pos >= (uint)((((int*)self)[2] - (int)ptr) / 272))
         {
             _invalid_parameter_noinfo();
         }
 
-        return (C3DSound.tFile*)(_Pos * 272u + ((uint*)b)[1]);
+        return (C3DSound.tFile*)(_Pos * 272u + ((uint*)self)[1]);
     }
 
-    internal static unsafe uint dwv(std.dz* b)
+    internal static unsafe uint GetChannelVectorSize(std.dz* self)
     {
-        var ptr = ((uint*)b)[1];
+        var ptr = ((uint*)self)[1];
 
         if (ptr == 0)
         {
@@ -1127,10 +1127,10 @@ internal unsafe partial class Module1
         }
 
         // Channel pointers are 4 bytes, so the byte span is shifted by 2.
-        return (uint)((((int*)b)[2] - (int)ptr) >> 2);
+        return (uint)((((int*)self)[2] - (int)ptr) >> 2);
     }
 
-    internal static unsafe FMOD.Channel** dxb(std.dz* b, FMOD.Channel** _Ptr, uint _Count, FMOD.Channel** _Val)
+    internal static unsafe FMOD.Channel** FillChannels(std.dz* self, FMOD.Channel** _Ptr, uint _Count, FMOD.Channel** _Val)
     {
         uint remaining = _Count;
         FMOD.Channel** dest = _Ptr;
@@ -1146,7 +1146,7 @@ internal unsafe partial class Module1
         return (FMOD.Channel**)((byte*)_Ptr + _Count * 4u);
     }
 
-    internal static unsafe FMOD.Channel** dxg(std.dz* b, FMOD.Channel** _First, FMOD.Channel** _Last, FMOD.Channel** _Ptr)
+    internal static unsafe FMOD.Channel** CopyChannels(std.dz* self, FMOD.Channel** _First, FMOD.Channel** _Last, FMOD.Channel** _Ptr)
     {
         var count = (uint)(((byte*)_Last - (byte*)_First) >> 2);
         var byteCount = (int)count * 4;
@@ -1161,7 +1161,7 @@ internal unsafe partial class Module1
         return end;
     }
 
-    internal static unsafe FMOD.Channel** dxh(FMOD.Channel** _First, FMOD.Channel** _Last, FMOD.Channel** _Dest)
+    internal static unsafe FMOD.Channel** CopyChannelsBackward(FMOD.Channel** _First, FMOD.Channel** _Last, FMOD.Channel** _Dest)
     {
         var count = (int)(((byte*)_Last - (byte*)_First) >> 2);
         var byteCount = count * 4;
@@ -1176,13 +1176,13 @@ internal unsafe partial class Module1
         return start;
     }
 
-    internal static unsafe void dxo(CActionMapState* b, CGameClass* cgc)
+    internal static unsafe void dxo(CActionMapState* self, CGameClass* game)
     {
     }
 
-    internal static unsafe CActionMapState* dxq()
+    internal static unsafe CActionMapState* GetActionMapState()
     {
-        if (cbo == null)
+        if (actionMapState == null)
         {
             CActionMapState* memory = (CActionMapState*)@new(7416u);
             bool constructed = false;
@@ -1191,12 +1191,12 @@ internal unsafe partial class Module1
             {
                 if (memory != null)
                 {
-                    cbo = dxk(memory);
+                    actionMapState = ConstructActionMapState(memory);
                     constructed = true;
                 }
                 else
                 {
-                    cbo = null;
+                    actionMapState = null;
                     constructed = true;
                 }
             }
@@ -1209,17 +1209,17 @@ internal unsafe partial class Module1
             }
         }
 
-        return cbo;
+        return actionMapState;
     }
 
-    internal static unsafe void dxu(CCharacterSelectState* b, CGameClass* cgc)
+    internal static unsafe void dxu(CCharacterSelectState* self, CGameClass* game)
     {
-        *(int*)((byte*)cgc + 1896) = 0;
+        *(int*)((byte*)game + 1896) = 0;
     }
 
-    internal static unsafe CCharacterSelectState* dxw()
+    internal static unsafe CCharacterSelectState* GetCharacterSelectState()
     {
-        if (ccj == null)
+        if (characterSelectState == null)
         {
             CCharacterSelectState* memory = (CCharacterSelectState*)@new(64u);
             bool constructed = false;
@@ -1228,12 +1228,12 @@ internal unsafe partial class Module1
             {
                 if (memory != null)
                 {
-                    ccj = dxr(memory);
+                    characterSelectState = ConstructCharacterSelectState(memory);
                     constructed = true;
                 }
                 else
                 {
-                    ccj = null;
+                    characterSelectState = null;
                     constructed = true;
                 }
             }
@@ -1246,83 +1246,83 @@ internal unsafe partial class Module1
             }
         }
 
-        return ccj;
+        return characterSelectState;
     }
 
-    internal static unsafe void dxy(CHowToPlay* b, CGameClass* cgc)
+    internal static unsafe void dxy(CHowToPlay* self, CGameClass* game)
     {
     }
 
-    internal static unsafe void dxz(CHowToPlay* b, CGameClass* cgc)
+    internal static unsafe void dxz(CHowToPlay* self, CGameClass* game)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dya(CHowToPlay* b, CGameClass* cgc)
+    internal static unsafe bool HandleHowToPlayInput(CHowToPlay* self, CGameClass* game)
     {
         // The same handling as the high-score screen, but with only two checks.
-        var bShouldResetInput = cqk(*(int*)((byte*)cgc + 20)) != 0 || cqn(*(int*)((byte*)cgc + 20), 7, 0) != 0;
+        var bShouldResetInput = cqk(*(int*)((byte*)game + 20)) != 0 || cqn(*(int*)((byte*)game + 20), 7, 0) != 0;
 
         if (bShouldResetInput)
         {
-            cug(*(int*)((byte*)cgc + 16), *(int*)((byte*)cgc + 2296), 0u);
-            cke(cgc);
+            cug(*(int*)((byte*)game + 16), *(int*)((byte*)game + 2296), 0u);
+            cke(game);
         }
 
         return true;
     }
 
-    internal static unsafe void dyc(C3DSound* b, int nNumListener)
+    internal static unsafe void SetListenerCount(C3DSound* self, int nNumListener)
     {
-        ecr(*(int*)((byte*)b + 40), nNumListener);
+        ecr(*(int*)((byte*)self + 40), nNumListener);
     }
 
-    internal static unsafe void dye(CMovingObject* b, int n)
+    internal static unsafe void dye(CMovingObject* self, int n)
     {
-        *(int*)((byte*)b + 216) = n;
+        *(int*)((byte*)self + 216) = n;
     }
 
-    internal static unsafe void dyf(CShip* b, int n)
+    internal static unsafe void dyf(CShip* self, int n)
     {
-        *(int*)((byte*)b + 528) = n;
+        *(int*)((byte*)self + 528) = n;
     }
 
-    internal static unsafe void dyg(CShip* b, int n)
+    internal static unsafe void dyg(CShip* self, int n)
     {
-        *(int*)((byte*)b + 532) = n;
+        *(int*)((byte*)self + 532) = n;
     }
 
-    internal static unsafe void dyh(CShip* b, int n)
+    internal static unsafe void dyh(CShip* self, int n)
     {
-        *(int*)((byte*)b + 536) = n;
+        *(int*)((byte*)self + 536) = n;
     }
 
-    internal static unsafe void dyi(CShip* b, int n)
+    internal static unsafe void dyi(CShip* self, int n)
     {
-        *(int*)((byte*)b + 524) = n;
+        *(int*)((byte*)self + 524) = n;
     }
 
-    internal static unsafe void dyj(CShip* b, int n)
+    internal static unsafe void dyj(CShip* self, int n)
     {
-        *(int*)((byte*)b + 564) = n;
-        *(int*)((byte*)b + 560) = n;
+        *(int*)((byte*)self + 564) = n;
+        *(int*)((byte*)self + 560) = n;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dym(CLevelLoadingState* b, CGameClass* cgc)
+    internal static unsafe bool HandleLevelLoadingInput(CLevelLoadingState* self, CGameClass* game)
     {
-        var inputStateMachine = *(int*)((byte*)cgc + 20);
+        var inputStateMachine = *(int*)((byte*)game + 20);
 
         if (cql(inputStateMachine, 28) != 0 || cql(inputStateMachine, 57) != 0 || cqn(inputStateMachine, 7, 0) != 0)
         {
             // These two calls run before the state change, and only when one of the checked inputs
             // fired this frame.
-            cpm(*(int*)((byte*)cgc + 8), 0, 0, 0);
-            cke(cgc);
+            cpm(*(int*)((byte*)game + 8), 0, 0, 0);
+            cke(game);
 
             // The run state is made once and reused on later loads. A throwing constructor frees
             // the memory and leaves the static null.
-            if (bnl == null)
+            if (runState == null)
             {
                 CRunState* memory = (CRunState*)@new(40u);
                 bool constructed = false;
@@ -1331,12 +1331,12 @@ internal unsafe partial class Module1
                 {
                     if (memory != null)
                     {
-                        bnl = dtp(memory);
+                        runState = ConstructRunState(memory);
                         constructed = true;
                     }
                     else
                     {
-                        bnl = null;
+                        runState = null;
                         constructed = true;
                     }
                 }
@@ -1349,13 +1349,13 @@ internal unsafe partial class Module1
                 }
             }
 
-            ckd(cgc, (CBaseState*)bnl);
+            ckd(game, (CBaseState*)runState);
         }
 
         return true;
     }
 
-    internal static unsafe void dyn(CLevelLoadingState* b, CGameClass* cgc)
+    internal static unsafe void dyn(CLevelLoadingState* self, CGameClass* game)
     {
     }
 }

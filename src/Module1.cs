@@ -17,25 +17,25 @@ internal partial class Module1
     /// stored native pointer could go stale when the runtime moves the field.
     /// </summary>
     [FixedAddressValueType]
-    internal static int jk;
+    internal static int uninitializedFlag;
 
     [FixedAddressValueType]
-    internal static g.Progress.State jn;
+    internal static g.Progress.State fourthProgress;
 
     [FixedAddressValueType]
-    internal static bool jp;
+    internal static bool startupFlag;
 
     [FixedAddressValueType]
-    internal static g.Progress.State js;
+    internal static g.Progress.State secondProgress;
 
     [FixedAddressValueType]
-    internal static int ju;
+    internal static int initializedFlag;
 
     [FixedAddressValueType]
-    internal static g.Progress.State jx;
+    internal static g.Progress.State firstProgress;
 
     [FixedAddressValueType]
-    internal static g.Progress.State ka;
+    internal static g.Progress.State thirdProgress;
 
     [FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
@@ -96,12 +96,12 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void dzo([In][MarshalAs(UnmanagedType.LPStr)] string p0, [In] Exception p1);
+    public static extern void ReportLoadFailure([In][MarshalAs(UnmanagedType.LPStr)] string p0, [In] Exception p1);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void dzo([In][MarshalAs(UnmanagedType.LPStr)] string p0);
+    public static extern void ReportLoadFailure([In][MarshalAs(UnmanagedType.LPStr)] string p0);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -121,7 +121,7 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void dzr([In] EventHandler p0);
+    public static extern void RegisterUnloadHandler([In] EventHandler p0);
 
     /// <summary>
     /// Runs exit-time cleanup but returns to the caller instead of ending the process.
@@ -218,32 +218,32 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.di* eaa(std.di* p0);
+    public static extern unsafe std.di* ConstructString(std.di* p0);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.di* eaa(std.di* p0, [In] sbyte* p1);
+    public static extern unsafe std.di* ConstructString(std.di* p0, [In] sbyte* p1);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.di* eaa(std.di* p0, [In] std.di* p1);
+    public static extern unsafe std.di* ConstructString(std.di* p0, [In] std.di* p1);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void eab(std.di* p0);
+    public static extern unsafe void DestroyString(std.di* p0);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.di* eac(std.di* p0, [In] sbyte* p1);
+    public static extern unsafe std.di* AssignString(std.di* p0, [In] sbyte* p1);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.di* eac(std.di* p0, sbyte p1);
+    public static extern unsafe std.di* AssignString(std.di* p0, sbyte p1);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -253,7 +253,7 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* eae([In] std.di* p0);
+    public static extern unsafe sbyte* GetStringChars([In] std.di* p0);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1122,7 +1122,7 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.di* eac(std.di* p0, [In] std.di* p1);
+    public static extern unsafe std.di* AssignString(std.di* p0, [In] std.di* p1);
 
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
