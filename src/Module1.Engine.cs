@@ -247,8 +247,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
-		if (!(Module1.EnsureInitialized() != flag))
+		if (Module1.EnsureInitialized())
 		{
 			// 128 bytes hold 32 four-byte function pointers, hence a size of 32. End equal to
 			// begin marks an empty list, and the stored pointer is encoded.
@@ -264,8 +263,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (!(Module1.EnsureInitialized() != flag))
+		if (Module1.EnsureInitialized())
 		{
 			IntPtr allocHGlobal = Marshal.AllocHGlobal(128);
 			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1._encode_pointer(allocHGlobal.ToPointer());
@@ -283,7 +281,7 @@ internal partial class Module1
 		ValueType result;
 		if (handleValue != 0U)
 		{
-			result = (ValueType)GCHandle.FromIntPtr(new IntPtr(handleValue));
+			result = GCHandle.FromIntPtr(new IntPtr(handleValue));
 		}
 		else
 		{
@@ -502,7 +500,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory);
+					Module1.delete(memory);
 				}
 			}
 			Module1.gameInstance = instance;
@@ -613,9 +611,9 @@ internal partial class Module1
 		// Bit 0 of flags decides whether the memory is freed. self is returned either way.
 		if ((flags & 1U) != 0)
 		{
-			Module1.delete((void*)self);
+			Module1.delete(self);
 		}
-		return (void*)self;
+		return self;
 	}
 
 	internal unsafe static void TidySoundFileVector(std.dy* self)
@@ -795,27 +793,27 @@ internal partial class Module1
 
 	internal unsafe static void DeallocateVideoFile(std.ej* self, ErG_DirectShow.tFile* _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal unsafe static void DeallocateSoundFile(std.ek* self, C3DSound.tFile* _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal unsafe static void DeallocateChannels(std.el* self, FMOD.Channel** _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal unsafe static void DeallocateBases(std.em* self, CBase** _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal unsafe static void DeallocateStrings(std.eo* self, std.di* _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal unsafe static void DestroyPartRange(std.dn* self, CPart* _First, CPart* _Last)
@@ -834,7 +832,7 @@ internal partial class Module1
 
 	internal unsafe static void DeallocateParts(std.en* self, CPart* _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal unsafe static void DestroyStringRange(std.eg* self, std.di* _First, std.di* _Last)
@@ -865,7 +863,7 @@ internal partial class Module1
 				node = (std.ev._Node*)(*(int*)node);
 				std.fb* value = (std.fb*)((nint)_Rootnode + 12);
 				Module1.DestroyString((std.di*)value);
-				Module1.delete((void*)_Rootnode);
+				Module1.delete(_Rootnode);
 				_Rootnode = node;
 			}
 			while (*(sbyte*)((nint)node + 45) == 0);
@@ -895,7 +893,7 @@ internal partial class Module1
 
 	internal unsafe static void DeallocateNode(std.ex* self, std.ev._Node* _Ptr, uint count)
 	{
-		Module1.delete((void*)_Ptr);
+		Module1.delete(_Ptr);
 	}
 
 	internal unsafe static void DestroyNodeValue(std.ex* self, std.ev._Node* _Ptr)

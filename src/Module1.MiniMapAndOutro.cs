@@ -53,7 +53,7 @@ internal partial class Module1
                 // If ConstructOutroState throws, the block is freed and outroState is left unset.
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
             outroState = created;

@@ -282,7 +282,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void DeallocateAnims(std.iv* self, CAnimation.tAnim** _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe CAnimation.tAnim** CopyAnims(std.iu* self, CAnimation.tAnim** _First, CAnimation.tAnim** _Last, CAnimation.tAnim** _Ptr)
@@ -392,7 +392,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void DeallocateTriangles(std.ew* self, CCollisionEngine.tTriangle* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void dpk(CAttractState* self, CGameClass* game)
@@ -469,7 +469,7 @@ internal unsafe partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
         }
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)element, memory);
+                delete(element, memory);
             }
         }
     }
@@ -638,7 +638,7 @@ internal unsafe partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
         }
@@ -680,7 +680,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory);
+                delete(memory);
             }
         }
     }
@@ -713,7 +713,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory);
+                delete(memory);
             }
         }
     }
@@ -744,7 +744,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory);
+                delete(memory);
             }
         }
     }
@@ -775,7 +775,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory);
+                delete(memory);
             }
         }
     }
@@ -806,7 +806,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory);
+                delete(memory);
             }
         }
     }
@@ -837,7 +837,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)memory);
+                delete(memory);
             }
         }
     }
@@ -935,7 +935,7 @@ internal unsafe partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
         }
@@ -978,7 +978,7 @@ internal unsafe partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
         }
@@ -1010,7 +1010,7 @@ internal unsafe partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
         }
@@ -1204,7 +1204,7 @@ internal unsafe partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
         }
@@ -1241,7 +1241,7 @@ internal unsafe partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)memory);
+                    delete(memory);
                 }
             }
         }
@@ -1344,7 +1344,7 @@ internal unsafe partial class Module1
                 {
                     if (!constructed)
                     {
-                        delete((void*)memory);
+                        delete(memory);
                     }
                 }
             }
