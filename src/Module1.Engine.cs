@@ -131,11 +131,11 @@ internal partial class Module1
 		}
 		catch (Exception ex)
 		{
-			Module1.dzq(innerException, ex);
+			Module1.ReportCleanupFailure(innerException, ex);
 		}
 		catch
 		{
-			Module1.dzq(innerException, null);
+			Module1.ReportCleanupFailure(innerException, null);
 		}
 	}
 

@@ -111,7 +111,7 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void dzq([In] Exception p0, [In] Exception p1);
+    public static extern void ReportCleanupFailure([In] Exception p0, [In] Exception p1);
 
     /// <summary>
     /// The delegate is marshaled as a native function pointer. The managed delegate must stay
