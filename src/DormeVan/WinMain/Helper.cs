@@ -324,7 +324,7 @@ namespace DormeVan.WinMain
                 s2 = s.Substring(4, 4);
                 s3 = s.Substring(8, 4);
                 ss = s.Substring(13, 2);
-                string s11 = "", s22 = "", s33 = "", s44 = "", s55 = "";
+                string s11 = "", s22 = "", s33 = "", s55 = "";
                 s11 = getupper(s1, "亿");
                 s22 = getupper(s2, "万");
                 s33 = getupper(s3, "元");
@@ -1585,11 +1585,11 @@ namespace DormeVan.WinMain
             dv.Table = frmMain.memoryDB.Tables["HelperCode"];
             dv.RowFilter = "HelperCodeTypeID='" + helperCodeTypeID + "'";
             uc.Hz2HeadPyDataBind(dv, "HelperCodeID", "HelperCodeName");
-            foreach (UltraGridColumn uc1 in uc.DisplayLayout.Bands[0].Columns)
+            foreach (UltraGridColumn col in uc.DisplayLayout.Bands[0].Columns)
             {
-                if (uc1.Key != "HelperCodeName")
+                if (col.Key != "HelperCodeName")
                 {
-                    uc1.Hidden = true;
+                    col.Hidden = true;
                 }
             }
         }
@@ -3306,13 +3306,13 @@ namespace DormeVan.WinMain
                         htHidden.Add(key, hidden);
                     }
                 }
-                frmSet2 f9 = new frmSet2();
-                f9.htColumnsHidden = htHidden;
-                f9.htColumns = htColumn;
-                f9.htRowColors = htColors;
-                f9.ShowDialog();
-                htHidden = f9.htColumnsHidden;
-                f9.Dispose();
+                frmSet2 f = new frmSet2();
+                f.htColumnsHidden = htHidden;
+                f.htColumns = htColumn;
+                f.htRowColors = htColors;
+                f.ShowDialog();
+                htHidden = f.htColumnsHidden;
+                f.Dispose();
                 foreach (UltraGridColumn col in ug.DisplayLayout.Bands[0].Columns)
                 {
                     key = col.Key;
@@ -3502,9 +3502,9 @@ namespace DormeVan.WinMain
         {
             try
             {
-                Assembly assembly1 = Assembly.LoadFrom(Path.Combine(frmMain.startupPath, dllName));
-                Type type1 = assembly1.GetType(moduleName);
-                return (Form)Activator.CreateInstance(type1);
+                Assembly assembly = Assembly.LoadFrom(Path.Combine(frmMain.startupPath, dllName));
+                Type type = assembly.GetType(moduleName);
+                return (Form)Activator.CreateInstance(type);
             }
             catch (Exception ex)
             {
@@ -3718,7 +3718,7 @@ namespace DormeVan.WinMain
         {
             try
             {
-                if (uc.Value == null || uc.Value == (object)System.DBNull.Value||uc.Text!="")
+                if (uc.Value == null || uc.Value == System.DBNull.Value||uc.Text!="")
                 {
                     return;
                 }
@@ -4434,7 +4434,7 @@ namespace DormeVan.WinMain
             string xsltFileName = GHelper.GetDBString(dr["ScriptFileName"]);
 
             //调用xslt
-            XslCompiledTransform compiledTransform1 = new XslCompiledTransform();
+            XslCompiledTransform compiledTransform = new XslCompiledTransform();
             string WebServiceBase = System.Configuration.ConfigurationManager.AppSettings["WebServiceBase"];
             if ( WebServiceBase != null && WebServiceBase != "")
             {
@@ -4443,23 +4443,23 @@ namespace DormeVan.WinMain
             }
 
             XsltSettings settings = new XsltSettings(true, true);
-            compiledTransform1.Load(WebServiceBase, settings, null);
+            compiledTransform.Load(WebServiceBase, settings, null);
 
-            TextReader textReader1 = new StringReader(sourceString);
+            TextReader textReader = new StringReader(sourceString);
             try
             {
-                XPathDocument doc = new XPathDocument(textReader1);
-                textReader1.Close();
-                StringBuilder sb1 = new StringBuilder();
-                StringWriter stringWriter1 = new StringWriter(sb1);
-                XmlTextWriter writer1 = new XmlTextWriter(stringWriter1);
-                writer1.Formatting = System.Xml.Formatting.None;
-                compiledTransform1.Transform(doc, writer1);
-                targetString = sb1.ToString();
+                XPathDocument doc = new XPathDocument(textReader);
+                textReader.Close();
+                StringBuilder sb = new StringBuilder();
+                StringWriter stringWriter = new StringWriter(sb);
+                XmlTextWriter writer = new XmlTextWriter(stringWriter);
+                writer.Formatting = System.Xml.Formatting.None;
+                compiledTransform.Transform(doc, writer);
+                targetString = sb.ToString();
             }
             finally
             {
-                if (textReader1 != null) textReader1.Dispose();
+                if (textReader != null) textReader.Dispose();
             }
             if (frmMain.selectedLanguage == "zh-CN")
             {
@@ -4546,7 +4546,7 @@ namespace DormeVan.WinMain
 				}
 				finally
 				{
-					if (writer != null)  ((IDisposable)writer).Dispose();
+					if (writer != null)  writer.Dispose();
 				}
 
 				Helper.MsgInformation(string.Format("已经成功导出至 {0}", sfdTxt.FileName));
